@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Car : MonoBehaviour {
+	public float Speed => GetComponent<Rigidbody>().velocity.magnitude;
+}

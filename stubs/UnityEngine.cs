@@ -11,8 +11,9 @@ public class GameObject {
 	public static List<GameObject> scene = new();
 	public string tag;
 	public Transform transform = new();
-	internal List<Component> components = new();
+	public List<Component> components = new();
 	public GameObject() => scene.Add(this);
+
 	public T AddComponent<T>() where T : Component, new() {
 		T component = new() { gameObject = this };
 		components.Add(component);
@@ -63,6 +64,7 @@ public class MonoBehaviour : Component {
 	bool started;
 	IEnumerator routine;
 	float wait;
+
 	public void StartCoroutine(IEnumerator routine) {
 		this.routine = routine;
 		if (routine.MoveNext())
